@@ -246,7 +246,7 @@ namespace Laba6
             // ChessForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(14F, 29F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(596, 556);
             this.Controls.Add(this.gameInfo);
             this.Controls.Add(this.Info);

@@ -155,15 +155,15 @@ namespace Laba6
                     if (row_and_col.Contains(toRow + 1) && row_and_col.Contains(toCol + 1))
                         if (chessBoard[toRow + 1, toCol + 1] == 'k')
                             return true;
-                    if (row_and_col.Contains(toRow - 1) && row_and_col.Contains(toCol + 1))
-                        if (chessBoard[toRow - 1, toCol + 1] == 'k')
+                    if (row_and_col.Contains(toRow + 1) && row_and_col.Contains(toCol - 1))
+                        if (chessBoard[toRow + 1, toCol - 1] == 'k')
                             return true;
                 }
 
                 if (chessBoard[toRow, toCol] == 'p')
                 {
-                    if (row_and_col.Contains(toRow + 1) && row_and_col.Contains(toCol - 1))
-                        if (chessBoard[toRow + 1, toCol - 1] == 'K')
+                    if (row_and_col.Contains(toRow - 1) && row_and_col.Contains(toCol + 1))
+                        if (chessBoard[toRow - 1, toCol + 1] == 'K')
                             return true;
                     if (row_and_col.Contains(toRow - 1) && row_and_col.Contains(toCol - 1))
                         if (chessBoard[toRow - 1, toCol - 1] == 'K')
@@ -175,7 +175,7 @@ namespace Laba6
                     if ((row_and_col.Contains(toRow - 1) && row_and_col.Contains(toCol - 2) && chessBoard[toRow - 1, toCol - 2] == 'k')
                            || (row_and_col.Contains(toRow - 2) && row_and_col.Contains(toCol + 1) && chessBoard[toRow - 2, toCol + 1] == 'k')
                            || (row_and_col.Contains(toRow - 1) && row_and_col.Contains(toCol + 2) && chessBoard[toRow - 1, toCol + 2] == 'k')
-                           || (row_and_col.Contains(toRow - 1) && row_and_col.Contains(toCol - 2) && chessBoard[toRow - 1, toCol - 2] == 'k')
+                           || (row_and_col.Contains(toRow - 2) && row_and_col.Contains(toCol - 1) && chessBoard[toRow - 2, toCol - 1] == 'k')
                            || (row_and_col.Contains(toRow + 1) && row_and_col.Contains(toCol + 2) && chessBoard[toRow + 1, toCol + 2] == 'k')
                            || (row_and_col.Contains(toRow + 1) && row_and_col.Contains(toCol - 2) && chessBoard[toRow + 1, toCol - 2] == 'k')
                            || (row_and_col.Contains(toRow + 2) && row_and_col.Contains(toCol - 1) && chessBoard[toRow + 2, toCol - 1] == 'k')
@@ -186,7 +186,7 @@ namespace Laba6
                     if ((row_and_col.Contains(toRow - 1) && row_and_col.Contains(toCol - 2) && chessBoard[toRow - 1, toCol - 2] == 'K')
                            || (row_and_col.Contains(toRow - 2) && row_and_col.Contains(toCol + 1) && chessBoard[toRow - 2, toCol + 1] == 'K')
                            || (row_and_col.Contains(toRow - 1) && row_and_col.Contains(toCol + 2) && chessBoard[toRow - 1, toCol + 2] == 'K')
-                           || (row_and_col.Contains(toRow - 1) && row_and_col.Contains(toCol - 2) && chessBoard[toRow - 1, toCol - 2] == 'K')
+                           || (row_and_col.Contains(toRow - 2) && row_and_col.Contains(toCol - 1) && chessBoard[toRow - 2, toCol - 1] == 'K')
                            || (row_and_col.Contains(toRow + 1) && row_and_col.Contains(toCol + 2) && chessBoard[toRow + 1, toCol + 2] == 'K')
                            || (row_and_col.Contains(toRow + 1) && row_and_col.Contains(toCol - 2) && chessBoard[toRow + 1, toCol - 2] == 'K')
                            || (row_and_col.Contains(toRow + 2) && row_and_col.Contains(toCol - 1) && chessBoard[toRow + 2, toCol - 1] == 'K')
@@ -334,7 +334,7 @@ namespace Laba6
                                 if (IsValidMove(player, newrow, newcol, newrow + i, newcol + j))
                                 {
                                     // black's king checkmate from white's pawn
-                                    if (row_and_col.Contains(newrow + i + 1) && row_and_col.Contains(newcol + j - 1) && chessBoard[newrow + i + 1, newcol + j - 1] == 'P')
+                                    if (row_and_col.Contains(newrow + i - 1) && row_and_col.Contains(newcol + j + 1) && chessBoard[newrow + i - 1, newcol + j + 1] == 'P')
                                         continue;
 
                                     if (row_and_col.Contains(newrow + i - 1) && row_and_col.Contains(newcol + j - 1) && chessBoard[newrow + i - 1, newcol + j - 1] == 'P')
@@ -347,7 +347,7 @@ namespace Laba6
                                         continue;
                                     if (row_and_col.Contains(newrow + i - 1) && row_and_col.Contains(newcol + j + 2) && chessBoard[newrow + i - 1, newcol + j + 2] == 'N')
                                         continue;
-                                    if (row_and_col.Contains(newrow + i - 1) && row_and_col.Contains(newcol + j - 2) && chessBoard[newrow + i - 1, newcol + j - 2] == 'N')
+                                    if (row_and_col.Contains(newrow + i - 2) && row_and_col.Contains(newcol + j - 1) && chessBoard[newrow + i - 2, newcol + j - 1] == 'N')
                                         continue;
                                     if (row_and_col.Contains(newrow + i + 1) && row_and_col.Contains(newcol + j + 2) && chessBoard[newrow + i + 1, newcol + j + 2] == 'N')
                                         continue;
@@ -439,7 +439,7 @@ namespace Laba6
                                     if (row_and_col.Contains(newrow + i + 1) && row_and_col.Contains(newcol + j + 1) && chessBoard[newrow + i + 1, newcol + j + 1] == 'p')
                                         continue;
 
-                                    if (row_and_col.Contains(newrow + i - 1) && row_and_col.Contains(newcol + j + 1) && chessBoard[newrow + i - 1, newcol + j + 1] == 'p')
+                                    if (row_and_col.Contains(newrow + i + 1) && row_and_col.Contains(newcol + j - 1) && chessBoard[newrow + i + 1, newcol + j - 1] == 'p')
                                         continue;
 
                                     // white's king checkmate from black's knight
@@ -449,7 +449,7 @@ namespace Laba6
                                         continue;
                                     if (row_and_col.Contains(newrow + i - 1) && row_and_col.Contains(newcol + j + 2) && chessBoard[newrow + i - 1, newcol + j + 2] == 'n')
                                         continue;
-                                    if (row_and_col.Contains(newrow + i - 1) && row_and_col.Contains(newcol + j - 2) && chessBoard[newrow + i - 1, newcol + j - 2] == 'n')
+                                    if (row_and_col.Contains(newrow + i - 2) && row_and_col.Contains(newcol + j - 1) && chessBoard[newrow + i - 2, newcol + j - 1] == 'n')
                                         continue;
                                     if (row_and_col.Contains(newrow + i + 1) && row_and_col.Contains(newcol + j + 2) && chessBoard[newrow + i + 1, newcol + j + 2] == 'n')
                                         continue;
@@ -618,7 +618,7 @@ namespace Laba6
 
                     if (IsCheckmate(chessBoard, currentPlayer))
                     {
-                        gameInfo.Text = $"Игрок {currentPlayer} поставил мат!";
+                        gameInfo.Text = $"Игрок {(currentPlayer == "White" ? "Black" : "White")} поставил мат!";
                         dataGridViewChess.Enabled = false;
                         Move.Enabled = false;
                     }

@@ -63,5 +63,44 @@ namespace Laba6.Tests
                 Assert.Equal('k', form.dataGridViewChess[4, 6].Value);
             }
         }
+
+        [Fact]
+        public void PawnAndKnightCheck()
+        {
+            using (ChessForm form = ShowForm())
+            {
+                // A2-A3, C7-C5, A3-A4, C5-C3, A4-A5, C3xD2: пешка бьёт E1
+                MakeMove(form, 1, 0, 2, 0);
+                MakeMove(form, 6, 2, 4, 2);
+                MakeMove(form, 2, 0, 3, 0);
+                MakeMove(form, 4, 2, 2, 2);
+                MakeMove(form, 3, 0, 4, 0);
+                Assert.Equal("Шах", MakeMove(form, 2, 2, 1, 3));
+            }
+
+            using (ChessForm form = ShowForm())
+            {
+                // A2-A3, B8-C6, A3-A4, C6-D4, A4-A5, D4-F3: конь бьёт E1
+                MakeMove(form, 1, 0, 2, 0);
+                MakeMove(form, 7, 1, 5, 2);
+                MakeMove(form, 2, 0, 3, 0);
+                MakeMove(form, 5, 2, 3, 3);
+                MakeMove(form, 3, 0, 4, 0);
+                Assert.Equal("Шах", MakeMove(form, 3, 3, 2, 5));
+            }
+        }
+
+        [Fact]
+        public void MateNamesWinner()
+        {
+            using (ChessForm form = ShowForm())
+            {
+                // H1-F1, A7-A6, F1-F8
+                MakeMove(form, 0, 7, 0, 5);
+                MakeMove(form, 6, 0, 5, 0);
+                Assert.Equal("Игрок White поставил мат!", MakeMove(form, 0, 5, 7, 5));
+                Assert.False(form.dataGridViewChess.Enabled);
+            }
+        }
     }
 }
