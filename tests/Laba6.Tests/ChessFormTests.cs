@@ -56,6 +56,7 @@ namespace Laba6.Tests
         {
             using (ChessForm form = ShowForm())
             {
+                // H1-F1, E7-E5, F1-F8: шах ладьёй, король уходит на E7
                 MakeMove(form, 0, 7, 0, 5);
                 MakeMove(form, 6, 4, 4, 4);
                 Assert.Equal("Шах", MakeMove(form, 0, 5, 7, 5));
@@ -64,29 +65,20 @@ namespace Laba6.Tests
             }
         }
 
-        [Fact]
-        public void PawnAndKnightCheck()
+        // Ходы по четыре числа: строка и столбец откуда, строка и столбец куда
+        [Theory]
+        // A2-A3, C7-C5, A3-A4, C5-C3, A4-A5, C3xD2: пешка бьёт E1
+        [InlineData(new[] { 1, 0, 2, 0, 6, 2, 4, 2, 2, 0, 3, 0, 4, 2, 2, 2, 3, 0, 4, 0, 2, 2, 1, 3 })]
+        // A2-A3, B8-C6, A3-A4, C6-D4, A4-A5, D4-F3: конь бьёт E1
+        [InlineData(new[] { 1, 0, 2, 0, 7, 1, 5, 2, 2, 0, 3, 0, 5, 2, 3, 3, 3, 0, 4, 0, 3, 3, 2, 5 })]
+        public void PawnAndKnightCheck(int[] moves)
         {
             using (ChessForm form = ShowForm())
             {
-                // A2-A3, C7-C5, A3-A4, C5-C3, A4-A5, C3xD2: пешка бьёт E1
-                MakeMove(form, 1, 0, 2, 0);
-                MakeMove(form, 6, 2, 4, 2);
-                MakeMove(form, 2, 0, 3, 0);
-                MakeMove(form, 4, 2, 2, 2);
-                MakeMove(form, 3, 0, 4, 0);
-                Assert.Equal("Шах", MakeMove(form, 2, 2, 1, 3));
-            }
-
-            using (ChessForm form = ShowForm())
-            {
-                // A2-A3, B8-C6, A3-A4, C6-D4, A4-A5, D4-F3: конь бьёт E1
-                MakeMove(form, 1, 0, 2, 0);
-                MakeMove(form, 7, 1, 5, 2);
-                MakeMove(form, 2, 0, 3, 0);
-                MakeMove(form, 5, 2, 3, 3);
-                MakeMove(form, 3, 0, 4, 0);
-                Assert.Equal("Шах", MakeMove(form, 3, 3, 2, 5));
+                string info = "";
+                for (int i = 0; i < moves.Length; i += 4)
+                    info = MakeMove(form, moves[i], moves[i + 1], moves[i + 2], moves[i + 3]);
+                Assert.Equal("Шах", info);
             }
         }
 
