@@ -76,7 +76,7 @@ namespace Laba6
             // Выделяем ячейку с минимальным и максимальным значением массива
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
             {
-                int cellValue = (int)dataGridView1.Rows[i].Cells[1].Value;
+                int cellValue = arrayInForm[i];
                 if (cellValue == minValue)
                 {
                     // Если значение ячейки - минимальное, выделяем его красным цветом
@@ -121,6 +121,12 @@ namespace Laba6
 
         private void ReWriteArray_button_Click(object sender, EventArgs e)
         {
+            if (arrayInForm == null)
+            {
+                MessageBox.Show("Массив должен существовать!");
+                return;
+            }
+
             // Получаем массив из Values и записываем в массив arrayInForm
             int rowCount = dataGridView1.Rows.Count;
             int[] arrayfromTable = new int[rowCount];
@@ -131,7 +137,11 @@ namespace Laba6
                 DataGridViewCell cell = dataGridView1.Rows[i].Cells[1]; // получаем ячейку по номеру строки и номеру столбца
                 if (cell.Value != null)
                 {
-                    int res = int.Parse(cell.Value.ToString());
+                    if (!int.TryParse(cell.Value.ToString(), out int res))
+                    {
+                        MessageBox.Show("Неверное значение в массиве!");
+                        return;
+                    }
                     arrayfromTable[j++] = res; // записываем значение в массив arrayfromTable
                 }
                 else

@@ -103,6 +103,12 @@ namespace Laba6.Tests
                 Grid(form).Rows[2].Cells[1].Value = null;
                 Click(form, "ReWriteArray_button");
                 Assert.Equal(new[] { 5, -7, 0 }, Values(form));
+
+                // Нечисловой текст не записывается, массив остаётся прежним
+                Grid(form).Rows[0].Cells[1].Value = "abc";
+                Assert.Equal("Неверное значение в массиве!", ClickAndCloseMessage(form, "ReWriteArray_button"));
+                Click(form, "Sorting_Button");
+                Assert.Equal(new[] { -7, 0, 5 }, Values(form));
             }
         }
 
@@ -128,11 +134,14 @@ namespace Laba6.Tests
             {
                 Click(form, "DefaultArrayButton");
                 int[] values = Values(form);
+                // Изменённые пользователем ячейки хранят текст или пусты
+                Grid(form).Rows[0].Cells[1].Value = "1000";
+                Grid(form).Rows[1].Cells[1].Value = null;
                 Assert.Equal($"Минимальное значение массива: {values.Min()}\nМаксимальное значение массива: {values.Max()}",
                     ClickAndCloseMessage(form, "MinMaxFind_Button"));
                 foreach (DataGridViewRow row in Grid(form).Rows)
                 {
-                    int value = (int)row.Cells[1].Value;
+                    int value = values[row.Index];
                     System.Drawing.Color expected = value == values.Min() ? System.Drawing.Color.LightCoral
                         : value == values.Max() ? System.Drawing.Color.LightGreen : System.Drawing.Color.White;
                     Assert.Equal(expected, row.Cells[1].Style.BackColor);
@@ -156,6 +165,7 @@ namespace Laba6.Tests
             using (ArraysForm form = ShowForm())
             {
                 Assert.Equal("Массив должен существовать!", ClickAndCloseMessage(form, "Sorting_Button"));
+                Assert.Equal("Массив должен существовать!", ClickAndCloseMessage(form, "ReWriteArray_button"));
             }
         }
 
