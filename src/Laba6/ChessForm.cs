@@ -359,48 +359,52 @@ namespace Laba6
                                         continue;
 
                                     int correctRook = 1;
-                                    for (int x = 0; newrow + i + x < 8; x++)
+                                    for (int x = 1; newrow + i + x < 8; x++)
                                     {
-                                        if (chessBoard[newrow + i + x, newcol + j] != ' ' && chessBoard[newrow + i + x, newcol + j] != 'K')
+                                        if (chessBoard[newrow + i + x, newcol + j] != ' ' && chessBoard[newrow + i + x, newcol + j] != 'k')
                                         {
                                             if (chessBoard[newrow + i + x, newcol + j] == 'R')
                                             {
                                                 correctRook = 0;
                                                 break;
                                             }
+                                            break;
                                         }
                                     }
-                                    for (int x = 0; newrow + i - x > -1; x++)
+                                    for (int x = 1; newrow + i - x > -1; x++)
                                     {
-                                        if (chessBoard[newrow + i - x, newcol + j] != ' ' && chessBoard[newrow + i - x, newcol + j] != 'K')
+                                        if (chessBoard[newrow + i - x, newcol + j] != ' ' && chessBoard[newrow + i - x, newcol + j] != 'k')
                                         {
                                             if (chessBoard[newrow + i - x, newcol + j] == 'R')
                                             {
                                                 correctRook = 0;
                                                 break;
                                             }
+                                            break;
                                         }
                                     }
-                                    for (int x = 0; newcol + j + x < 8; x++)
+                                    for (int x = 1; newcol + j + x < 8; x++)
                                     {
-                                        if (chessBoard[newrow + i, newcol + j + x] != ' ' && chessBoard[newrow + i, newcol + j + x] != 'K')
+                                        if (chessBoard[newrow + i, newcol + j + x] != ' ' && chessBoard[newrow + i, newcol + j + x] != 'k')
                                         {
                                             if (chessBoard[newrow + i, newcol + j + x] == 'R')
                                             {
                                                 correctRook = 0;
                                                 break;
                                             }
+                                            break;
                                         }
                                     }
-                                    for (int x = 0; newcol + j - x > -1; x++)
+                                    for (int x = 1; newcol + j - x > -1; x++)
                                     {
-                                        if (chessBoard[newrow + i, newcol + j - x] != ' ' && chessBoard[newrow + i, newcol + j - x] != 'K')
+                                        if (chessBoard[newrow + i, newcol + j - x] != ' ' && chessBoard[newrow + i, newcol + j - x] != 'k')
                                         {
                                             if (chessBoard[newrow + i, newcol + j - x] == 'R')
                                             {
                                                 correctRook = 0;
                                                 break;
                                             }
+                                            break;
                                         }
                                     }
                                     if (correctRook == 1)
@@ -409,7 +413,7 @@ namespace Laba6
                             }
                         }
                     }
-                    return true;
+                    return !CanAnswerCheck(player);
                 }
 
                 else if (player == "White")
@@ -461,48 +465,52 @@ namespace Laba6
                                         continue;
 
                                     int correctRook = 1;
-                                    for (int x = 0; newrow + i + x < 8; x++)
+                                    for (int x = 1; newrow + i + x < 8; x++)
                                     {
-                                        if (chessBoard[newrow + i + x, newcol + j] != ' ' && chessBoard[newrow + i + x, newcol + j] != 'k')
+                                        if (chessBoard[newrow + i + x, newcol + j] != ' ' && chessBoard[newrow + i + x, newcol + j] != 'K')
                                         {
                                             if (chessBoard[newrow + i + x, newcol + j] == 'r')
                                             {
                                                 correctRook = 0;
                                                 break;
                                             }
+                                            break;
                                         }
                                     }
-                                    for (int x = 0; newrow + i - x > -1; x++)
+                                    for (int x = 1; newrow + i - x > -1; x++)
                                     {
-                                        if (chessBoard[newrow + i - x, newcol + j] != ' ' && chessBoard[newrow + i - x, newcol + j] != 'k')
+                                        if (chessBoard[newrow + i - x, newcol + j] != ' ' && chessBoard[newrow + i - x, newcol + j] != 'K')
                                         {
                                             if (chessBoard[newrow + i - x, newcol + j] == 'r')
                                             {
                                                 correctRook = 0;
                                                 break;
                                             }
+                                            break;
                                         }
                                     }
-                                    for (int x = 0; newcol + j + x < 8; x++)
+                                    for (int x = 1; newcol + j + x < 8; x++)
                                     {
-                                        if (chessBoard[newrow + i, newcol + j + x] != ' ' && chessBoard[newrow + i, newcol + j + x] != 'k')
+                                        if (chessBoard[newrow + i, newcol + j + x] != ' ' && chessBoard[newrow + i, newcol + j + x] != 'K')
                                         {
                                             if (chessBoard[newrow + i, newcol + j + x] == 'r')
                                             {
                                                 correctRook = 0;
                                                 break;
                                             }
+                                            break;
                                         }
                                     }
-                                    for (int x = 0; newcol + j - x > -1; x++)
+                                    for (int x = 1; newcol + j - x > -1; x++)
                                     {
-                                        if (chessBoard[newrow + i, newcol + j - x] != ' ' && chessBoard[newrow + i, newcol + j - x] != 'k')
+                                        if (chessBoard[newrow + i, newcol + j - x] != ' ' && chessBoard[newrow + i, newcol + j - x] != 'K')
                                         {
                                             if (chessBoard[newrow + i, newcol + j - x] == 'r')
                                             {
                                                 correctRook = 0;
                                                 break;
                                             }
+                                            break;
                                         }
                                     }
                                     if (correctRook == 1)
@@ -511,7 +519,7 @@ namespace Laba6
                             }
                         }
                     }
-                    return true;
+                    return !CanAnswerCheck(player);
                 }
             }
             catch (IndexOutOfRangeException) { }
@@ -542,7 +550,7 @@ namespace Laba6
             {
                 if (toRow == fromRow + 1 && toCol == fromCol && chessBoard[toRow, toCol] == ' ')
                     return true;
-                if (toRow == fromRow + 2 && toCol == fromCol && chessBoard[toRow, toCol] == ' ')
+                if (toRow == fromRow + 2 && toCol == fromCol && fromRow == 1 && chessBoard[fromRow + 1, toCol] == ' ' && chessBoard[toRow, toCol] == ' ')
                     return true;
                 if (toRow == fromRow + 1)
                 {
@@ -558,7 +566,7 @@ namespace Laba6
             {
                 if (toRow == fromRow - 1 && toCol == fromCol && chessBoard[toRow, toCol] == ' ')
                     return true;
-                if (toRow == fromRow - 2 && toCol == fromCol && chessBoard[toRow, toCol] == ' ')
+                if (toRow == fromRow - 2 && toCol == fromCol && fromRow == 6 && chessBoard[fromRow - 1, toCol] == ' ' && chessBoard[toRow, toCol] == ' ')
                     return true;
                 if (toRow == fromRow - 1)
                 {
@@ -572,13 +580,13 @@ namespace Laba6
 
             if (piece == 'R' && player == "White")
             {
-                if (toRow == fromRow || toCol == fromCol)
+                if ((toRow == fromRow || toCol == fromCol) && IsPathClear(fromRow, fromCol, toRow, toCol))
                     return true;
             }
 
             if (piece == 'r' && player == "Black")
             {
-                if (toRow == fromRow || toCol == fromCol)
+                if ((toRow == fromRow || toCol == fromCol) && IsPathClear(fromRow, fromCol, toRow, toCol))
                     return true;
             }
 
@@ -603,16 +611,67 @@ namespace Laba6
             chessBoard[fromRow, fromCol] = ' ';
         }
 
+        // Свободны ли клетки между начальной и конечной на одной линии
+        private bool IsPathClear(int fromRow, int fromCol, int toRow, int toCol)
+        {
+            int stepRow = Math.Sign(toRow - fromRow);
+            int stepCol = Math.Sign(toCol - fromCol);
+            for (int i = fromRow + stepRow, j = fromCol + stepCol; i != toRow || j != toCol; i += stepRow, j += stepCol)
+            {
+                if (chessBoard[i, j] != ' ')
+                    return false;
+            }
+            return true;
+        }
+
+        // Бьёт ли какая-либо фигура соперника короля игрока
+        private bool IsKingAttacked(string player)
+        {
+            for (int i = 0; i < BoardLenght; i++)
+            {
+                for (int j = 0; j < BoardLenght; j++)
+                {
+                    if (char.IsUpper(chessBoard[i, j]) == (player == "Black") && IsCheck(j, i, chessBoard))
+                        return true;
+                }
+            }
+            return false;
+        }
+
+        // Остаётся ли король игрока не под шахом после хода (ход делается и отменяется)
+        private bool IsSafeMove(string player, int fromRow, int fromCol, int toRow, int toCol)
+        {
+            char taken = chessBoard[toRow, toCol];
+            MakeMove(fromRow, fromCol, toRow, toCol);
+            bool safe = !IsKingAttacked(player);
+            MakeMove(toRow, toCol, fromRow, fromCol);
+            chessBoard[toRow, toCol] = taken;
+            return safe;
+        }
+
+        // Может ли фигура игрока, кроме короля, взять шахующую фигуру или закрыть от неё короля
+        private bool CanAnswerCheck(string player)
+        {
+            for (int fromRow = 0; fromRow < BoardLenght; fromRow++)
+                for (int fromCol = 0; fromCol < BoardLenght; fromCol++)
+                    for (int toRow = 0; toRow < BoardLenght; toRow++)
+                        for (int toCol = 0; toCol < BoardLenght; toCol++)
+                            if (char.ToUpper(chessBoard[fromRow, fromCol]) != 'K' && IsValidMove(player, fromRow, fromCol, toRow, toCol)
+                                && IsSafeMove(player, fromRow, fromCol, toRow, toCol))
+                                return true;
+            return false;
+        }
+
         private void Move_Click(object sender, EventArgs e)
         {
-            if (IsValidMove(currentPlayer, fromRow, fromCol, toRow, toCol))
+            if (IsValidMove(currentPlayer, fromRow, fromCol, toRow, toCol) && IsSafeMove(currentPlayer, fromRow, fromCol, toRow, toCol))
             {
                 MakeMove(fromRow, fromCol, toRow, toCol);
                 currentPlayer = currentPlayer == "White" ? "Black" : "White";
 
                 gameInfo.Text = "";
 
-                if (IsCheck(toCol, toRow, chessBoard))
+                if (IsKingAttacked(currentPlayer))
                 {
                     gameInfo.Text = "Шах";
 
