@@ -11,7 +11,7 @@ namespace Laba6
         private int toRow;
         private int fromCol;
         private int toCol;
-        public static char[,] chessBoard = new char[8, 8];
+        public static char[,] chessBoard = new char[BoardLenght, BoardLenght];
         private const int BoardLenght = 8;
 
         private string currentPlayer = "White";
@@ -63,9 +63,9 @@ namespace Laba6
 
         private void InitializeBoard()
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < BoardLenght; i++)
             {
-                for (int j = 0; j < 8; j++)
+                for (int j = 0; j < BoardLenght; j++)
                 {
                     chessBoard[i, j] = ' ';
                 }
@@ -76,12 +76,12 @@ namespace Laba6
             chessBoard[0, 6] = 'N';
             chessBoard[0, 7] = 'R';
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < BoardLenght; i++)
             {
                 chessBoard[1, i] = 'P';
             }
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < BoardLenght; i++)
                 chessBoard[6, i] = 'p';
 
             chessBoard[7, 0] = 'r';
@@ -92,7 +92,7 @@ namespace Laba6
 
             for (int i = 7; i >= 0; i--)
             {
-                for (int j = 0; j < 8; j++)
+                for (int j = 0; j < BoardLenght; j++)
                 {
                     dataGridViewChess[j, i].Value = chessBoard[i, j];
                 }
@@ -197,7 +197,7 @@ namespace Laba6
                 if (chessBoard[toRow, toCol] == 'R')
                 {
                     // check rook down
-                    for (int i = 1; toRow + i < 8; i++)
+                    for (int i = 1; toRow + i < BoardLenght; i++)
                     {
                         if (chessBoard[toRow + i, toCol] != ' ' && chessBoard[toRow + i, toCol] != 'R')
                         {
@@ -221,7 +221,7 @@ namespace Laba6
                     }
 
                     // check rook right
-                    for (int i = 1; toCol + i < 8; i++)
+                    for (int i = 1; toCol + i < BoardLenght; i++)
                     {
                         if (chessBoard[toRow, toCol + i] != ' ' && chessBoard[toRow, toCol + i] != 'R')
                         {
@@ -249,7 +249,7 @@ namespace Laba6
                 if (chessBoard[toRow, toCol] == 'r')
                 {
                     // check rook down
-                    for (int i = 1; toRow + i < 8; i++)
+                    for (int i = 1; toRow + i < BoardLenght; i++)
                     {
                         if (chessBoard[toRow + i, toCol] != ' ' && chessBoard[toRow + i, toCol] != 'r')
                         {
@@ -273,7 +273,7 @@ namespace Laba6
                     }
 
                     // check rook right
-                    for (int i = 1; toCol + i < 8; i++)
+                    for (int i = 1; toCol + i < BoardLenght; i++)
                     {
                         if (chessBoard[toRow, toCol + i] != ' ' && chessBoard[toRow, toCol + i] != 'r')
                         {
@@ -359,7 +359,7 @@ namespace Laba6
                                         continue;
 
                                     int correctRook = 1;
-                                    for (int x = 1; newrow + i + x < 8; x++)
+                                    for (int x = 1; newrow + i + x < BoardLenght; x++)
                                     {
                                         if (chessBoard[newrow + i + x, newcol + j] != ' ' && chessBoard[newrow + i + x, newcol + j] != 'k')
                                         {
@@ -383,7 +383,7 @@ namespace Laba6
                                             break;
                                         }
                                     }
-                                    for (int x = 1; newcol + j + x < 8; x++)
+                                    for (int x = 1; newcol + j + x < BoardLenght; x++)
                                     {
                                         if (chessBoard[newrow + i, newcol + j + x] != ' ' && chessBoard[newrow + i, newcol + j + x] != 'k')
                                         {
@@ -465,7 +465,7 @@ namespace Laba6
                                         continue;
 
                                     int correctRook = 1;
-                                    for (int x = 1; newrow + i + x < 8; x++)
+                                    for (int x = 1; newrow + i + x < BoardLenght; x++)
                                     {
                                         if (chessBoard[newrow + i + x, newcol + j] != ' ' && chessBoard[newrow + i + x, newcol + j] != 'K')
                                         {
@@ -489,7 +489,7 @@ namespace Laba6
                                             break;
                                         }
                                     }
-                                    for (int x = 1; newcol + j + x < 8; x++)
+                                    for (int x = 1; newcol + j + x < BoardLenght; x++)
                                     {
                                         if (chessBoard[newrow + i, newcol + j + x] != ' ' && chessBoard[newrow + i, newcol + j + x] != 'K')
                                         {
