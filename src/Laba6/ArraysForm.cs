@@ -70,7 +70,7 @@ namespace Laba6
             int minValue = arrayInForm.FindMinValue();
             int maxValue = arrayInForm.FindMaxValue();
 
-            MessageBox.Show($"Минимальное значение массива: {arrayInForm.FindMinValue()}\nМаксимальное значение массива: {arrayInForm.FindMaxValue()}");
+            MessageBox.Show($"Минимальное значение массива: {minValue}\nМаксимальное значение массива: {maxValue}");
 
 
             // Выделяем ячейку с минимальным и максимальным значением массива
@@ -130,7 +130,6 @@ namespace Laba6
             // Получаем массив из Values и записываем в массив arrayInForm
             int rowCount = dataGridView1.Rows.Count;
             int[] arrayfromTable = new int[rowCount];
-            int j = 0;
 
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
             {
@@ -142,10 +141,10 @@ namespace Laba6
                         MessageBox.Show("Неверное значение в массиве!");
                         return;
                     }
-                    arrayfromTable[j++] = res; // записываем значение в массив arrayfromTable
+                    arrayfromTable[i] = res; // записываем значение в массив arrayfromTable
                 }
                 else
-                    arrayfromTable[j++] = 0;
+                    arrayfromTable[i] = 0;
             }
 
             for (int i = 0; i < rowCount; i++)
