@@ -423,7 +423,7 @@ namespace Laba6
                     {
                         for (int j = 0; j < chessBoard.GetLength(1); j++)
                         {
-                            if (row_and_col.Contains(i) && row_and_col.Contains(j) && chessBoard[i, j] == 'K')
+                            if (chessBoard[i, j] == 'K')
                             {
                                 newrow = i;
                                 newcol = j;
@@ -531,17 +531,17 @@ namespace Laba6
         private bool IsValidMove(string player, int fromRow, int fromCol, int toRow, int toCol)
         {
             char piece = chessBoard[fromRow, fromCol];
-            char sample = chessBoard[toRow, toCol];
+            char target = chessBoard[toRow, toCol];
 
             if (player == "White")
             {
-                if (sample == 'P' || sample == 'K' || sample == 'N' || sample == 'R')
+                if (target == 'P' || target == 'K' || target == 'N' || target == 'R')
                     return false;
             }
 
             if (player == "Black")
             {
-                if (sample == 'p' || sample == 'k' || sample == 'n' || sample == 'r')
+                if (target == 'p' || target == 'k' || target == 'n' || target == 'r')
                     return false;
             }
 
